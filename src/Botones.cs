@@ -946,24 +946,24 @@ public class Botones : MonoBehaviour
                 if (Input.GetKey(KeyCode.LeftShift) && game.nPersonasHuerta >= 10f) {
                     game.nPersonasHuerta-=10f;
                     game.poblacionTrabajando -=10f;
-                    game.evnts.addEvent("+orchard");
+                    game.evnts.addEvent("-orchard");
                 }
                 else if (game.nPersonasHuerta >= 1) {
                     game.nPersonasHuerta--;
                     game.poblacionTrabajando--;
-                    game.evnts.addEvent("+orchard");
+                    game.evnts.addEvent("-orchard");
                 }
                 break;
             case "field":
                 if (Input.GetKey(KeyCode.LeftShift) && game.nPersonasField >= 10f) {
                     game.nPersonasField-=10f;
                     game.poblacionTrabajando -=10f;
-                    game.evnts.addEvent("-orchard");
+                    game.evnts.addEvent("-field");
                 }
                 else if (game.nPersonasField >= 1) {
                     game.nPersonasField--;
                     game.poblacionTrabajando--;
-                    game.evnts.addEvent("-orchard");
+                    game.evnts.addEvent("-field");
                 }
                 break;
         }

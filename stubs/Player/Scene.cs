@@ -91,8 +91,8 @@ namespace UnityPlayer
             GameObject mensaje = Registrar(new GameObject("panelMsg"));
             Registrar(Hijo(mensaje, "txtMsg")).AddComponent<Text>();
 
-            foreach (GameObject o in Engine.objects.ToList())
-                foreach (MonoBehaviour mb in o.components.OfType<MonoBehaviour>().Where(c => c.GetType().Namespace == null))
+            for (int i = 0; i < Engine.objects.Count; i++)
+                foreach (MonoBehaviour mb in Engine.objects[i].components.OfType<MonoBehaviour>().Where(c => c.GetType().Namespace == null).ToList())
                     Rellenar(mb, null);
 
             IdleUniverse game = juego.GetComponent<IdleUniverse>();

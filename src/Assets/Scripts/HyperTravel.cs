@@ -175,13 +175,13 @@ public class HyperTravel : MonoBehaviour {
             Globals.MULT_HANGAR = MULT_HANGAR;
 
 
-            if (this.XPcomprado) { Globals.MULT_XP += 0.02f; PRECIO_BONUS1 *= 3.5f; }
-            if (this.productionComprado) { Globals.MULT_GENERAL_PRODUCCION += 0.05f; PRECIO_BONUS0 *= 3.5f; }
-            if (this.buildingCostComprado && Globals.MULT_PRECIOS_CONSTRUCCION > 0.025) { Globals.MULT_PRECIOS_CONSTRUCCION -= 0.02f; PRECIO_BONUS2 *= 3.5f; }
-            if (this.armyCostComprado && Globals.MULT_ARMY_COSTS > 0.03) { Globals.MULT_ARMY_COSTS -= 0.02f; PRECIO_BONUS3 *= 3.5f; }
+            if (this.XPcomprado) { Globals.MULT_XP += 0.02f; HyperTravel.PRECIO_BONUS1 *= 3.5f; }
+            if (this.productionComprado) { Globals.MULT_GENERAL_PRODUCCION += 0.05f; HyperTravel.PRECIO_BONUS0 *= 3.5f; }
+            if (this.buildingCostComprado && Globals.MULT_PRECIOS_CONSTRUCCION > 0.025) { Globals.MULT_PRECIOS_CONSTRUCCION -= 0.02f; HyperTravel.PRECIO_BONUS2 *= 3.5f; }
+            if (this.armyCostComprado && Globals.MULT_ARMY_COSTS > 0.03) { Globals.MULT_ARMY_COSTS -= 0.02f; HyperTravel.PRECIO_BONUS3 *= 3.5f; }
             if (this.hyperAndSpaceComprado)
             {
-                if (Globals.MULT_COSTE_HYPER_TRAVEL > 0.03) { Globals.MULT_COSTE_HYPER_TRAVEL -= 0.02f; PRECIO_BONUS4 *= 3.5f; }
+                if (Globals.MULT_COSTE_HYPER_TRAVEL > 0.03) { Globals.MULT_COSTE_HYPER_TRAVEL -= 0.02f; HyperTravel.PRECIO_BONUS4 *= 3.5f; }
                 if (Globals.MULT_COSTE_SPACETRIP > 0.03) { Globals.MULT_COSTE_SPACETRIP -= 0.02f; }
             }
             if (this.indicesComprado) {
@@ -193,7 +193,7 @@ public class HyperTravel : MonoBehaviour {
                 if (Globals.MULT_FIELD > 1.012f) { Globals.MULT_FIELD -= 0.01f; }
                 if (Globals.MULT_HUERTA > 1.012f) { Globals.MULT_HUERTA -= 0.01f; }
                 if (Globals.MULT_HANGAR > 1.012f) { Globals.MULT_HANGAR -= 0.01f; }
-                PRECIO_BONUS5 *= 3.5f;
+                HyperTravel.PRECIO_BONUS5 *= 3.5f;
             }
             
             Globals.actualizarTextos();
