@@ -213,7 +213,7 @@ namespace UnityEngine
                     bool motor = t.Namespace != null && t.Namespace.StartsWith("UnityEngine");
                     foreach (FieldInfo f in t.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
                     {
-                        if (f.IsNotSerialized || (!motor && !f.IsPublic)) continue;
+                        if (f.IsDefined(typeof(NonSerializedAttribute)) || (!motor && !f.IsPublic)) continue;
                         object valor = f.GetValue(par.Key);
                         if (valor is Object ov && mapa.ContainsKey(ov)) valor = mapa[ov];
                         else if (valor is UI.Button.ButtonClickedEvent) valor = new UI.Button.ButtonClickedEvent();

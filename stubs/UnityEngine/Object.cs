@@ -36,7 +36,6 @@ namespace UnityEngine
         public static implicit operator bool(Object o) { return !(o is null) && !o.destroyed; }
         public override bool Equals(object o) { return o is Object obj ? this == obj : o is null && destroyed; }
         public override int GetHashCode() { return base.GetHashCode(); }
-        public override string ToString() { return name; }
     }
 
     public class GameObject : Object
@@ -115,7 +114,6 @@ namespace UnityEngine
         [NonSerialized] GameObject go;
         public GameObject gameObject { get { return go; } internal set { go = value; name = value.name; } }
         public Transform transform { get { return go.transform; } }
-        public string tag { get { return go.tag; } }
         public T GetComponent<T>() { return go.GetComponent<T>(); }
         public T GetComponentInChildren<T>() { return go.GetComponentInChildren<T>(); }
         public T[] GetComponentsInParent<T>() { return go.GetComponentsInParent<T>(); }
@@ -214,10 +212,9 @@ namespace UnityEngine
 
     public class AudioSource : Behaviour
     {
-        public bool isPlaying;
         public void PlayOneShot(AudioClip clip, float volumeScale) { Engine.Sonar(clip.name + " (" + volumeScale.ToString("0.##") + ")"); }
-        public void Play() { isPlaying = true; Engine.Sonar("music plays"); }
-        public void Stop() { isPlaying = false; Engine.Sonar("music stops"); }
+        public void Play() { Engine.Sonar("music plays"); }
+        public void Stop() { Engine.Sonar("music stops"); }
     }
 
     public class Sprite : Object

@@ -44,7 +44,6 @@ namespace UnityEngine
         public static Color red { get { return new Color(1, 0, 0, 1); } }
         public static Color gray { get { return new Color(0.5f, 0.5f, 0.5f, 1); } }
         public static Color yellow { get { return new Color(1, 0.92f, 0.016f, 1); } }
-        public override string ToString() { return "RGBA(" + r.ToString("0.###") + ", " + g.ToString("0.###") + ", " + b.ToString("0.###") + ", " + a.ToString("0.###") + ")"; }
     }
 
     public static class Mathf
@@ -71,7 +70,7 @@ namespace UnityEngine
         public static float deltaTime { get { return Engine.Paso; } }
     }
 
-    public enum KeyCode { None, LeftShift, X, Escape, Return, Space }
+    public enum KeyCode { LeftShift, X, Escape }
 
     public static class Input
     {

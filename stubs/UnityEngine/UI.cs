@@ -34,7 +34,6 @@ namespace UnityEngine.UI
         }
 
         public bool interactable = true;
-        public ColorBlock colors;
         public ButtonClickedEvent onClick = new ButtonClickedEvent();
     }
 
