@@ -28,14 +28,13 @@ namespace UnityEngine
             started = false; tiempo = 0;
             Input.teclas.Clear(); Input.objetoBajoPuntero = null;
             PlayerPrefs.Descartar();
-            IEnumerable<FieldInfo> campos = typeof(Engine).Assembly.GetTypes()
-                .Where(t => t.Namespace == null && !t.IsGenericTypeDefinition)
-                .SelectMany(t => t.GetFields(BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic))
-                .Where(f => !f.IsLiteral && !f.IsInitOnly);
             if (estaticos == null)
             {
-                estaticos = new Dictionary<FieldInfo, object>();
-                foreach (FieldInfo f in campos) estaticos[f] = Copiar(f.GetValue(null));
+                estaticos = typeof(Engine).Assembly.GetTypes()
+                    .Where(t => t.Namespace == null && !t.IsGenericTypeDefinition)
+                    .SelectMany(t => t.GetFields(BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic))
+                    .Where(f => !f.IsLiteral && !f.IsInitOnly)
+                    .ToDictionary(f => f, f => Copiar(f.GetValue(null)));
             }
             foreach (KeyValuePair<FieldInfo, object> e in estaticos) e.Key.SetValue(null, Copiar(e.Value));
         }
@@ -119,20 +118,23 @@ namespace UnityEngine
             }
             foreach (Coroutine r in rutinas.ToList())
             {
-                if (!r.parada && r.reanudar <= tiempo + 1e-4) Avanzar(r);
+                if (!r.parada && Llegado(r.reanudar)) Avanzar(r);
             }
             rutinas.RemoveAll(r => r.parada);
-            foreach (var i in invocaciones.Where(i => i.Item1 <= tiempo + 1e-4).ToList())
+            foreach (var i in invocaciones.Where(i => Llegado(i.Item1)).ToList())
             {
                 invocaciones.Remove(i);
                 if (!i.Item2.destroyed) Llamar(i.Item2, i.Item3);
             }
-            foreach (var d in destrucciones.Where(d => d.Item1 <= tiempo + 1e-4).ToList())
+            foreach (var d in destrucciones.Where(d => Llegado(d.Item1)).ToList())
             {
                 destrucciones.Remove(d);
                 Destruir(d.Item2);
             }
         }
+
+        // Reached by this frame; the margin keeps float waits such as 0.1f from slipping a frame.
+        static bool Llegado(double momento) { return momento <= tiempo + 1e-4; }
 
         public static void Quit()
         {
