@@ -8,7 +8,7 @@ public class PartidaTests : Juego
     void Progresar()
     {
         Jugar("Utils superRecursos", "shift Botones construirEdificio modulo", "Botones crearPersona", "Botones asignarTrabajador sintCarbono",
-              "Investigacion investigar field", "Army crearUnidad battleship", "Derricks upgradeDerrick 1", "wait 3", "click pointer1", "Config save");
+              "Investigacion investigar field", "Army crearUnidad battleship", "Derricks upgradeDerrick 1", "wait 3", "click pointer1", "Objetos crearObjeto", "Config save");
         Assert.True(Skills._pointer1 && Investigacion._field && game.ach.achiev5);
     }
 
@@ -29,6 +29,7 @@ public class PartidaTests : Juego
         Assert.Equal(120f * Mathf.Pow(Globals.MULT_MODULO, 10), Globals.PRECIO_MODULO_0, 2);
         Assert.True(game.ach.achiev5);
         Assert.Equal(10f, Estadisticas.TOTAL_BUILDINGS);
+        Assert.Single(Objetos.objectList);
     }
 
     [Fact]
@@ -71,7 +72,9 @@ public class PartidaTests : Juego
         Assert.Equal(1f, game.nivel.nivel);
         Assert.Equal(0f, game.terraScore);
         Assert.False(Skills._pointer1 || Investigacion._field || game.ach.achiev5);
+        Assert.Empty(Objetos.objectList);
         Reiniciar();
+        Assert.Empty(Objetos.objectList);
         Assert.Equal(0f, game.modulos);
         Assert.Equal(0f, game.battleships);
         Assert.Equal(1f, Globals.MULT_CLICK);

@@ -8,7 +8,7 @@ public class ViajeTests : Juego
     SpaceTrip viaje { get { return game.btnSpacetrip.GetComponent<SpaceTrip>(); } }
     int Paneles<T>() where T : Component { return Engine.objects.Count(o => o.GetComponent<T>() != null && o.activeInHierarchy); }
 
-    void Viajar(int semilla)
+    void Volver()
     {
         Jugar("Utils superRecursos", "Investigacion investigar spacetrip", "wait 3");
         game.primalCores = 300000;
@@ -25,6 +25,11 @@ public class ViajeTests : Juego
         Assert.True(Objeto("panelMsg").activeSelf);
         Assert.StartsWith("Your spaceship is back", Objeto("txtMsg").GetComponent<UnityEngine.UI.Text>().text);
         Assert.True(Sono("msg"));
+    }
+
+    void Viajar(int semilla)
+    {
+        Volver();
         Random.InitState(semilla);
         Jugar("MsgSystem abrirMensaje");
         Assert.False(Objeto("panelMsg").activeSelf);
@@ -53,6 +58,17 @@ public class ViajeTests : Juego
         Jugar("wait 1");
         Assert.Equal(ts + (cosecha - viaje.cantidadHarvest), game.terraScore, 0);
         Assert.Equal(viaje.cantidadHarvest + " TS Left.", viaje.txtharvestLeft.text);
+    }
+
+    [Fact]
+    public void ElMensajeDelViajeSinAbrirTrasUnHiperviajeAbreElBotin()
+    {
+        Volver();
+        Jugar("Utils superRecursos", "Investigacion investigar hypertravel", "wait 3", "HyperTravel confirmarHyperTravel", "click btnYes");
+        Assert.StartsWith("Hyper-Travel completed.", Objeto("txtMsg").GetComponent<UnityEngine.UI.Text>().text);
+        Jugar("MsgSystem abrirMensaje");
+        Assert.True(viaje.pantallaViajeEspacial.activeSelf);
+        Assert.StartsWith("Space Travel finished.", Eventos);
     }
 
     [Fact]

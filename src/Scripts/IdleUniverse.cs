@@ -720,6 +720,7 @@ public class IdleUniverse : MonoBehaviour {
 			terraScore = 0;
 			uniqueObjects = 0;
 			planetasDestruidos = 0;
+			Objetos.objectList.Clear();
 			
 			partida.SaveGame();
 			invest.colocarChecks();

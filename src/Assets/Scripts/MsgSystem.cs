@@ -6,7 +6,7 @@ public class MsgSystem : MonoBehaviour
     IdleUniverse game;
     public GameObject panelMsg;
     public Text txtMsg;
-    private int tipoActual;
+    private bool viajeTerminado;
 
     private static string[] BONUS = { "+5% Production", "+2% XP", "-2% building costs", "-2% Army costs",
                                       "-2% Hyper-Travel and Space Trip costs", "-0.01 to the costs multipliers" };
@@ -18,9 +18,9 @@ public class MsgSystem : MonoBehaviour
 
     public void crearEvento(int tipo)
     {
-        tipoActual = tipo;
         switch (tipo) {
             case 0:
+                viajeTerminado = true;
                 txtMsg.text = "Your spaceship is back from its Space Trip! Open the message to see what it brought.";
                 break;
         }
@@ -30,7 +30,6 @@ public class MsgSystem : MonoBehaviour
 
     public void crearEventoHyperTravel(int tipo, bool[] comprados)
     {
-        tipoActual = tipo;
         string bonus = string.Empty;
         for (int i = 0; i < comprados.Length; i++) {
             if (comprados[i]) {
@@ -48,7 +47,8 @@ public class MsgSystem : MonoBehaviour
     public void abrirMensaje()
     {
         panelMsg.SetActive(false);
-        if (tipoActual == 0) {
+        if (viajeTerminado) {
+            viajeTerminado = false;
             GameObject.FindGameObjectWithTag("BtnViajeEspacial").GetComponent<SpaceTrip>().terminarViaje();
         }
     }

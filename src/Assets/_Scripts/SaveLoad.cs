@@ -1329,6 +1329,8 @@ public class SaveLoad : MonoBehaviour {
 		PlayerPrefs.SetString("time",datos[9]);
 		
 		LoadGame();
+		Objetos.objectList.Clear();
+		loadObjetos();
 
 		ventanaExport.SetActive(false);
 		btnCerrarVentanaExport.SetActive(false);
