@@ -13,7 +13,7 @@ namespace UnityPlayer
 {
     public class Player
     {
-        Dictionary<Text, string> textos = new Dictionary<Text, string>();
+        Dictionary<Behaviour, string> textos = new Dictionary<Behaviour, string>();
         public bool terminado;
 
         public Player()
@@ -28,9 +28,9 @@ namespace UnityPlayer
             for (int i = 0; i < (int)Math.Round(segundos / Engine.Paso); i++) Engine.Frame();
         }
 
-        static IEnumerable<Text> TextosActivos()
+        static IEnumerable<Behaviour> TextosActivos()
         {
-            return Engine.objects.Where(o => o.activeInHierarchy).SelectMany(o => o.components.OfType<Text>());
+            return Engine.objects.Where(o => o.activeInHierarchy).SelectMany(o => o.components.Where(c => c is Text || c is InputField).Cast<Behaviour>());
         }
 
         // What a player would see change since the last line: sounds, logs, exceptions and texts.
@@ -38,10 +38,11 @@ namespace UnityPlayer
         {
             List<string> lineas = new List<string>(Engine.salida);
             Engine.salida.Clear();
-            foreach (Text t in TextosActivos())
+            foreach (Behaviour t in TextosActivos())
             {
-                if (!textos.TryGetValue(t, out string antes) || antes != t.text) lineas.Add(t.name + ": " + t.text.Replace("\n", " | "));
-                textos[t] = t.text;
+                string texto = t is Text ? ((Text)t).text : ((InputField)t).text;
+                if (!textos.TryGetValue(t, out string antes) || antes != texto) lineas.Add(t.name + ": " + texto.Replace("\n", " | "));
+                textos[t] = texto;
             }
             return lineas;
         }

@@ -20,7 +20,7 @@ namespace UnityPlayer
 
         static readonly string[] investigaciones = { "field", "rascacielos", "spacetrip", "hypertravel", "war", "derrick", "ruleta", "destruir" };
         static readonly string[] planetas = { "albertreen", "Riux", "Krongh", "Xiurg", "Xtarion" };
-        static readonly string[] ocultos = { "panelMsg", "ventanaWarOver", "panelBatalla", "warHelp", "wormhole", "popUp", "popUpStats", "ventanaExport" };
+        static readonly string[] ocultos = { "panelMsg", "ventanaWarOver", "panelBatalla", "warHelp", "wormhole", "popUp", "popUpStats", "ventanaExport", "pantallaDestruir" };
 
         static Dictionary<string, GameObject> objetos, creados;
 
@@ -41,7 +41,7 @@ namespace UnityPlayer
             UniverseMap universo = mapa.AddComponent<UniverseMap>();
             War war = mapa.AddComponent<War>();
             war.juegoParado = true;
-            war.intervalo = 0.2f;
+            war.intervalo = 1f;
             war.tiempoFase1 = 2;
 
             Registrar(Boton("btnObjetos")).AddComponent<Objetos>();
@@ -87,6 +87,7 @@ namespace UnityPlayer
             Prefab<PanelObjeto>("panelObjeto");
 
             Hijo(Registrar(new GameObject("popUp")), "txtPopUp").AddComponent<Text>();
+            Registrar(Hijo(Registrar(new GameObject("popUpStats")), "txtStats")).AddComponent<Text>();
             Registrar(new GameObject("wormhole")).AddComponent<Animator>();
             GameObject mensaje = Registrar(new GameObject("panelMsg"));
             Registrar(Hijo(mensaje, "txtMsg")).AddComponent<Text>();
@@ -97,6 +98,9 @@ namespace UnityPlayer
 
             IdleUniverse game = juego.GetComponent<IdleUniverse>();
             game.lineaLoading.transform.localScale = new Vector3(0, 1, 1);
+            Config config = juego.GetComponent<Config>();
+            config.toggleSound.isOn = config.toggleMusic.isOn = true;
+            juego.GetComponentsInParent<AudioSource>()[1].Play();
             foreach (string nombre in ocultos) objetos[nombre].SetActive(false);
             Cablear(juego, universo);
             return juego;
