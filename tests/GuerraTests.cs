@@ -45,6 +45,22 @@ public class GuerraTests : Juego
     }
 
     [Fact]
+    public void LasUnidadesPerdidasNoAtacanNiVuelven()
+    {
+        Planeta albertreen = mapa.albertreen.GetComponent<Planeta>();
+        albertreen.escudo = 0;
+        albertreen.spaceships = 0;
+        Jugar("Utils superRecursos", "shift Army crearUnidad battleship", "shift Army crearUnidad mothership", "shift Army crearUnidad tank",
+              "shift Army addArmor battleship", "shift Army addArmor battleship", "shift Army addArmor battleship", "Army addAttack battleship",
+              "shift Army addArmor tank", "shift Army addAttack tank", "War speedUp");
+        Batalla("albertreen");
+        Assert.Equal("You Lose!", war.textoWinLose.text);
+        Assert.Contains("txtDamage: 3.33 damage dealt by your battleships, tanks and soldiers to the enemy towers and army.", salida);
+        Assert.Contains("txtDamage: 0.94 damage dealt by your battleships, tanks and soldiers to the enemy towers and army.", salida);
+        Assert.Equal("0.00 / 10 (0.00 HP)", war.txtPointsTanks.text);
+    }
+
+    [Fact]
     public void UnaBatallaPerdidaNoConquistaNada()
     {
         Jugar("Utils superRecursos");

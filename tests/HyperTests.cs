@@ -11,7 +11,8 @@ public class HyperTests : Juego
     [Fact]
     public void ElHiperviajeReiniciaConservandoLosBonusComprados()
     {
-        Jugar("Utils superRecursos", "Investigacion investigar hypertravel", "wait 3", "click btnHyperTravel");
+        Jugar("Utils superRecursos", "Investigacion investigar hypertravel", "wait 3", "click verichip", "click btnHyperTravel");
+        Assert.Equal(2f, Globals.MULT_GENERAL_PRODUCCION);
         Assert.True(game.pantallaHyper.activeSelf);
         Jugar("HyperTravel mouseOver 1");
         HyperTravel hyper = Componente<HyperTravel>();
@@ -27,6 +28,7 @@ public class HyperTests : Juego
         Assert.Equal(0f, game.carbono);
         Assert.Equal(1f, game.nivel.nivel);
         Assert.Equal(1.02f, Globals.MULT_XP);
+        Assert.Equal(1f, Globals.MULT_GENERAL_PRODUCCION);
         Assert.Equal(250000f * 3.5f, HyperTravel.PRECIO_BONUS1);
         Assert.Equal(300000f, HyperTravel.PRECIO_BONUS0);
         Assert.Equal(Color.white, hyper.bonus1.color);

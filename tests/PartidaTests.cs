@@ -41,6 +41,15 @@ public class PartidaTests : Juego
     }
 
     [Fact]
+    public void UnaPartidaGuardadaConComaDecimalSeCargaIgual()
+    {
+        Progresar();
+        System.Globalization.CultureInfo.CurrentCulture = new System.Globalization.CultureInfo("de-DE");
+        Reiniciar();
+        Comprobar();
+    }
+
+    [Fact]
     public void UnCodigoExportadoRestauraLaPartidaEnOtroJuego()
     {
         Progresar();

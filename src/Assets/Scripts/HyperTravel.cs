@@ -114,7 +114,6 @@ public class HyperTravel : MonoBehaviour {
             float PRECIO_BONUS4 = HyperTravel.PRECIO_BONUS4;
             float PRECIO_BONUS5 = HyperTravel.PRECIO_BONUS5;
             float MULT_XP = Globals.MULT_XP;
-            float MULT_GENERAL_PRODUCCION = Globals.MULT_GENERAL_PRODUCCION;
             //Los valores para NO resetear             
             if (Skills._preciosConstruccion1)
             {
@@ -140,6 +139,7 @@ public class HyperTravel : MonoBehaviour {
             {
                 Globals.MULT_GENERAL_PRODUCCION /= 5;
             }
+            float MULT_GENERAL_PRODUCCION = Globals.MULT_GENERAL_PRODUCCION;
             float MULT_PRECIOS_CONSTRUCCION = Globals.MULT_PRECIOS_CONSTRUCCION;
             float MULT_ARMY_COSTS = Globals.MULT_ARMY_COSTS;
             float MULT_COSTE_HYPER_TRAVEL = Globals.MULT_COSTE_HYPER_TRAVEL;

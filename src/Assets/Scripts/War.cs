@@ -245,6 +245,9 @@ public class War : MonoBehaviour {
     private void dealDamage(int fase, bool turn)
     {
         
+        //Las unidades perdidas ya no atacan: el ataque de cada grupo va según las unidades que le quedan.
+        foreach (GrupoUnidades g in gruposMe) { g.attack = g.nMax > 0 ? g.attackMax * g.n / g.nMax : 0; }
+        foreach (GrupoUnidades g in gruposEnemy) { g.attack = g.nMax > 0 ? g.attackMax * g.n / g.nMax : 0; }
         switch (fase)
         {
 
@@ -442,6 +445,8 @@ public class War : MonoBehaviour {
         {
             gruposMe[2].n = 0;
             gruposMe[3].n = 0;
+            gruposMe[2].armor = 0;
+            gruposMe[3].armor = 0;
         }
     }
 

@@ -2,6 +2,7 @@ using System.Collections.Generic;
 using UnityEngine;
 using UnityEngine.UI;
 
+using System.Globalization;
 using System.Security.Cryptography;
 using System.Text;
 
@@ -55,6 +56,9 @@ public class SaveLoad : MonoBehaviour {
 
 	public void SaveGame()
 	{
+		//Los números se guardan con punto decimal sea cual sea el idioma del sistema, pues la coma separa los valores.
+		CultureInfo cultura = CultureInfo.CurrentCulture;
+		CultureInfo.CurrentCulture = culturaConPunto(cultura);
 		saveJugador();
 		saveAchievements();
 		saveSkills();
@@ -66,6 +70,7 @@ public class SaveLoad : MonoBehaviour {
 		savePlanetas();
 		saveTiempo();
 		saveDerricks();
+		CultureInfo.CurrentCulture = cultura;
 
 		PlayerPrefs.SetInt("yajugado", 1);
 		PlayerPrefs.Save();
@@ -75,6 +80,8 @@ public class SaveLoad : MonoBehaviour {
 
 	public void LoadGame()
 	{
+		CultureInfo cultura = CultureInfo.CurrentCulture;
+		CultureInfo.CurrentCulture = culturaConPunto(cultura);
 
 		try{
 			loadJugador();			
@@ -136,6 +143,7 @@ public class SaveLoad : MonoBehaviour {
 		}catch (UnityException ex) {
             Debug.Log("Errorcillo: " + ex);
         }
+		CultureInfo.CurrentCulture = cultura;
 
 
 
@@ -145,6 +153,14 @@ public class SaveLoad : MonoBehaviour {
 		Globals.actualizarTextos();
 
 		game.escribirTextos();
+	}
+
+	//La misma cultura, con los números de la cultura invariante (fechas y horas siguen como estaban).
+	CultureInfo culturaConPunto(CultureInfo cultura)
+	{
+		CultureInfo conPunto = (CultureInfo)cultura.Clone();
+		conPunto.NumberFormat = NumberFormatInfo.InvariantInfo;
+		return conPunto;
 	}
 
 	void saveAchievements()
