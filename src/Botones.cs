@@ -1,23 +1,11 @@
 using UnityEngine;
 using UnityEngine.UI;
-using System.Collections.Generic;
 
 public class Botones : MonoBehaviour
 {
 
     public IdleUniverse game;
     public GameObject popUpStats;
-
-    private static Dictionary<string, int> unitCost;
-
-    private static Dictionary<string, int> defensePoints;
-
-    private static Dictionary<string, int> shield;
-
-    private static Dictionary<string, int> damage;
-
-    private static Dictionary<string, int> capacity;
-
 
     // Use this for initialization
     void Start ()

@@ -1,4 +1,3 @@
-using System.Collections.Generic;
 using UnityEngine;
 using UnityEngine.UI;
 public class HyperTravel : MonoBehaviour {
@@ -70,8 +69,6 @@ public class HyperTravel : MonoBehaviour {
     void Update () {
         txtTS.text = "Terra-Score left: " + Utils.representarNumero(game.terraScore);
     }
-
-    private static Dictionary<string, int> ap;
 
     public void mouseOver(int i)
     {

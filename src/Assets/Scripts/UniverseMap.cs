@@ -1,4 +1,3 @@
-using System.Collections.Generic;
 using UnityEngine;
 using UnityEngine.UI;
 
@@ -43,8 +42,6 @@ public class UniverseMap : MonoBehaviour
     public Text txtTorres;
     public Text txtNaves;
     public Text txtArmy;
-
-    private static Dictionary<string, int> bb;
 
     // Use this for initialization
 

@@ -1,7 +1,6 @@
 using UnityEngine;
 using System.Collections;
 using UnityEngine.UI;
-using System.Collections.Generic;
 
 
 public class BotonInvestigacion : MonoBehaviour
@@ -15,7 +14,6 @@ public class BotonInvestigacion : MonoBehaviour
     public float puntosNecesarios;
     public float puntos;
     public bool investigando;
-    static  Dictionary<string, int> ag;
 
     private void Awake()
     {
