@@ -269,10 +269,10 @@ public class IdleUniverse : MonoBehaviour {
 
 		string msg;
 
-		double horasOff = minutosOff;
+		double minutosContados = minutosOff;
 
-		if (horasOff > 720) {
-			horasOff = 720;
+		if (minutosContados > 720) {
+			minutosContados = 720;
 		}
 		if(minutosOff < 0)
 		{
@@ -306,10 +306,10 @@ public class IdleUniverse : MonoBehaviour {
 			produccionComida = huertas * Globals.MULT_PRODUCCION_ORCHARD * (nPersonasHuerta*Globals.SUMA_PRODUCCION_TRABAJADOR) *  Globals.AUTO_HUERTA * Globals.MULT_GENERAL_PRODUCCION + fields * Globals.MULT_PRODUCCION_FIELD * (nPersonasField*Globals.SUMA_PRODUCCION_TRABAJADOR) * Globals.AUTO_FIELD * Globals.MULT_GENERAL_PRODUCCION ;
 			produccionOxigeno = recolectoresOxigeno * Globals.MULT_PRODUCCION_SINT_OXIGENO * Globals.AUTO_OXIGENO - poblacionTotal * Globals.OXIGENO_PERSONA -soldiers*Globals.OXIGENO_PERSONA;
 			
-			float ganarCarbono = (float)(produccionCarbono * horasOff * 60);
-			float ganarPrimal = (float)(produccionPrimalCores * horasOff * 60) ;
-			float ganarComida = (float)(produccionComida * horasOff * 60);
-			float ganarOxigeno = (float)(produccionOxigeno * horasOff * 60);
+			float ganarCarbono = (float)(produccionCarbono * minutosContados * 60);
+			float ganarPrimal = (float)(produccionPrimalCores * minutosContados * 60) ;
+			float ganarComida = (float)(produccionComida * minutosContados * 60);
+			float ganarOxigeno = (float)(produccionOxigeno * minutosContados * 60);
 			
 			carbono +=  ganarCarbono;
 			primalCores +=  ganarPrimal;
@@ -748,7 +748,7 @@ public class IdleUniverse : MonoBehaviour {
 	void actualizarIconos()
 	{
 
-		if (Globals.habilitadoField  && nivel.nivel >= 50f)
+		if (Globals.habilitadoField  && nivel.nivel >= Globals.NIVEL_NECESARIO_FIELD)
 		{
 			iconoEdificioField.interactable = true;
 			iconoAddField.interactable = true;
@@ -759,7 +759,7 @@ public class IdleUniverse : MonoBehaviour {
 			iconoRemoveField.interactable = false;
 		}
 
-		if (Globals.habilitadoRascacielos && nivel.nivel >= 50f) 
+		if (Globals.habilitadoRascacielos && nivel.nivel >= Globals.NIVEL_NECESARIO_RASCACIELOS) 
 		{
 			iconoEdificioRascacielos.interactable = true;
 		} else {

@@ -232,10 +232,10 @@ public class HyperTravel : MonoBehaviour {
         }
         else
         {
-            GameObject wW = Instantiate(this.ventanaAlerta, ventanaAlerta.GetComponent<RectTransform>().localPosition,
+            GameObject warning = Instantiate(this.ventanaAlerta, ventanaAlerta.GetComponent<RectTransform>().localPosition,
             Quaternion.identity) as GameObject;
-            wW.transform.SetParent(this.panel.transform, false);
-            wW.GetComponent<Warning>().texto.text = Warning.WARNING_RESOURCES_HYPERTRAVEL;
+            warning.transform.SetParent(this.panel.transform, false);
+            warning.GetComponent<Warning>().texto.text = Warning.WARNING_RESOURCES_HYPERTRAVEL;
         }
     }
     
