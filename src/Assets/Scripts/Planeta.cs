@@ -24,7 +24,7 @@ public class Planeta : MonoBehaviour {
     void comprobarMouseHover() {
         ray = Camera.main.ScreenPointToRay(Input.mousePosition);
         if (Physics.Raycast(ray, out hit) && hit.collider != null) {
-            universe.planetaMouseHover(hit.collider.name.ToString());
+            universe.planetaMouseHover(hit.collider.name);
         } else {
             universe.planetaMouseExit();
         }

@@ -179,7 +179,7 @@ public class UniverseMap : MonoBehaviour
             txtNaves.text = planetaActual.spaceships.ToString("#,#") + " Spaceships | " + planetaActual.puntosDefensaNaves + " Armor Points each.";
             txtArmy.text = planetaActual.army.ToString("#,#") + " Army | " + planetaActual.puntosDefensaArmy + " Armor Points each.";
 
-            toggleConquered.isOn = planetaActual.conquered == true ? true : false;
+            toggleConquered.isOn = planetaActual.conquered;
             if (toggleConquered.isOn == true)
             {
                 toggleConquered.colors = verde;

@@ -1244,8 +1244,7 @@ public class SaveLoad : MonoBehaviour {
 
 	void saveObjetos()
 	{
-		List<Objetos.Objeto> lista = new List<Objetos.Objeto>(); 
-		lista = Objetos.objectList;
+		List<Objetos.Objeto> lista = Objetos.objectList;
 
 		objetos = string.Empty;
 
@@ -1327,7 +1326,7 @@ public class SaveLoad : MonoBehaviour {
 
 	public void makeImport()
 	{
-		string codigo = inputExport.text.ToString();
+		string codigo = inputExport.text;
 		
 		string cadena = descifrar(codigo);
 
