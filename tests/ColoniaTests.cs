@@ -1,7 +1,7 @@
 using UnityEngine;
 using Xunit;
 
-// Jobs 2 to 6: gathering, people, buildings, workers and production.
+// Gathering, people, buildings, workers and production.
 public class ColoniaTests : Juego
 {
     void Comida(int clicks)

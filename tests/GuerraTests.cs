@@ -1,7 +1,7 @@
 using UnityEngine;
 using Xunit;
 
-// Job 19: the universe map and war.
+// The universe map and war.
 public class GuerraTests : Juego
 {
     War war { get { return Componente<War>(); } }

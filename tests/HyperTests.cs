@@ -3,7 +3,7 @@ using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
 
-// Job 16: hyper-travel.
+// Hyper-travel.
 public class HyperTests : Juego
 {
     bool HayConfirmacion { get { return Engine.objects.Any(o => o.GetComponent<VentanaConfirm>() != null); } }

@@ -1,7 +1,7 @@
 using UnityEngine;
 using Xunit;
 
-// Jobs 11 and 12: the Research Lab and the skills tree.
+// The Research Lab and the skills tree.
 public class InvestigacionTests : Juego
 {
     Investigacion invest { get { return game.invest; } }

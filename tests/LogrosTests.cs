@@ -2,7 +2,7 @@ using System.Linq;
 using UnityEngine;
 using Xunit;
 
-// Job 13: achievements.
+// Achievements.
 public class LogrosTests : Juego
 {
     [Fact]

@@ -1,7 +1,7 @@
 using UnityEngine;
 using Xunit;
 
-// Job 8: levels and XP.
+// Levels and XP.
 public class NivelTests : Juego
 {
     [Fact]

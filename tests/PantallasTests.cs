@@ -3,7 +3,7 @@ using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
 
-// Jobs 9 and 10: the info panel, pop-ups and screens.
+// The info panel, pop-ups and screens.
 public class PantallasTests : Juego
 {
     [Fact]

@@ -2,7 +2,7 @@ using System.Linq;
 using UnityEngine;
 using Xunit;
 
-// Jobs 22 to 24: save and load, export and import, hard reset.
+// Save and load, export and import, hard reset.
 public class PartidaTests : Juego
 {
     void Progresar()

@@ -2,7 +2,7 @@ using System.Linq;
 using UnityEngine;
 using Xunit;
 
-// Jobs 17, 18, 20 and 21: derricks, army, roulette and destroying a planet.
+// Derricks, army, roulette and destroying a planet.
 public class RecursosTests : Juego
 {
     [Fact]

@@ -3,7 +3,7 @@ using System.Linq;
 using UnityEngine;
 using Xunit;
 
-// Jobs 25 to 29: sound, events, warnings, debug helpers and Kongregate stats.
+// Sound, events, warnings, debug helpers and Kongregate stats.
 public class SistemaTests : Juego
 {
     [Fact]

@@ -3,7 +3,7 @@ using System.Linq;
 using UnityEngine;
 using Xunit;
 
-// Jobs 6 and 7: oxygen and offline production.
+// Oxygen and offline production.
 public class TiempoTests : Juego
 {
     Warning Aviso { get { return Engine.objects.Select(o => o.GetComponent<Warning>()).Last(w => w != null); } }

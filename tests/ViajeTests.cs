@@ -2,7 +2,7 @@ using System.Linq;
 using UnityEngine;
 using Xunit;
 
-// Jobs 14 and 15: a space trip, its haul and the unique objects.
+// A space trip, its haul and the unique objects.
 public class ViajeTests : Juego
 {
     SpaceTrip viaje { get { return game.btnSpacetrip.GetComponent<SpaceTrip>(); } }
