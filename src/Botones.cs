@@ -214,7 +214,7 @@ public class Botones : MonoBehaviour
     }
 
     public void crearPersona() {
-        if (Input.GetKey(KeyCode.LeftShift) && (game.comida >= Globals.COMIDA_PERSONA * 10f && game.poblacionTotal + 10f < game.poblacionMax)) {
+        if (Input.GetKey(KeyCode.LeftShift) && (game.comida >= Globals.COMIDA_PERSONA * 10f && game.poblacionTotal + 10f <= game.poblacionMax)) {
             game.poblacionTotal += 10f;
             game.evnts.addEvent("person");
             game.comida -= Globals.COMIDA_PERSONA * 10f;
@@ -256,10 +256,11 @@ public class Botones : MonoBehaviour
             game.btnCerrarPantallaDestruir.SetActive(false);
             game.btnCerrarPantallaExport.SetActive(true);
             game.pantallaExport.SetActive(true);
+            game.pantallaRuleta.SetActive(false);
             game.pantallaNews.SetActive(false);
             game.pantallaDerricks.SetActive(false);
             game.pantallaBuild.SetActive(false);
-            game.btnCerrarPantallaDerricks.SetActive(true);
+            game.btnCerrarPantallaDerricks.SetActive(false);
             game.pantallaSkills.SetActive(false);
             game.pantallaResearch.SetActive(false);
             game.pantallaInfo.SetActive(false);
@@ -289,6 +290,7 @@ public class Botones : MonoBehaviour
             game.pantallaExport.SetActive(false);
             game.pantallaNews.SetActive(false);
             game.pantallaDerricks.SetActive(true);
+            game.pantallaRuleta.SetActive(false);
             game.pantallaBuild.SetActive(false);
             game.btnCerrarPantallaDerricks.SetActive(true);
             game.pantallaSkills.SetActive(false);

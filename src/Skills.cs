@@ -398,7 +398,8 @@ public class Skills : MonoBehaviour {
 
     public void comprarSkill(string skill)
     {
-        obtenerSkill(skill);
+        if (recursosSuficientes(skill))
+            obtenerSkill(skill);
     }
 
     private bool recursosSuficientes(string skill)

@@ -42,6 +42,8 @@ public class ColoniaTests : Juego
         Assert.Equal(3f, game.poblacionTotal);
         Jugar("shift Botones construirEdificio modulo", "shift Botones crearPersona");
         Assert.Equal(13f, game.poblacionTotal);
+        Jugar("shift Botones crearPersona", "shift Botones crearPersona");
+        Assert.Equal(33f, game.poblacionTotal);
     }
 
     [Fact]

@@ -58,6 +58,8 @@ public class GuerraTests : Juego
         Assert.Contains("txtDamage: 3.33 damage dealt by your battleships, tanks and soldiers to the enemy towers and army.", salida);
         Assert.Contains("txtDamage: 0.94 damage dealt by your battleships, tanks and soldiers to the enemy towers and army.", salida);
         Assert.Equal("0.00 / 10 (0.00 HP)", war.txtPointsTanks.text);
+        Assert.Equal("0 Points.", mapa.txtEscudo.text);
+        Assert.Equal("4.57 / 5 (45.72 HP)", war.txtTorres.text);
     }
 
     [Fact]

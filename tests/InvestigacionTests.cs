@@ -61,5 +61,10 @@ public class InvestigacionTests : Juego
         Assert.False(Skills._pointer1);
         Assert.Equal(1f, Globals.MULT_CLICK);
         Assert.Contains("pointer1 is not interactable", salida);
+        Jugar("Utils superRecursos", "wait 0.3");
+        game.carbono = 0;
+        Jugar("click pointer1");
+        Assert.False(Skills._pointer1);
+        Assert.Equal(0f, game.carbono);
     }
 }

@@ -20,6 +20,10 @@ public class PantallasTests : Juego
         Assert.StartsWith("Create new Battleship.", game.txtPanelInfo.text);
         Jugar("Derricks elementMouseHover derrick0");
         Assert.Equal("Upgrade Derrick 1.\nCost: 80,000 Primal Cores.", game.txtPanelInfo.text);
+        Globals.MULT_PRECIOS_CONSTRUCCION = 0.5f;
+        Globals.actualizarTextos();
+        Jugar("Botones elementMouseHover hangar");
+        Assert.StartsWith("Hangar. Air units will be stored in them.\nCost: 25,000 Carbon, 32,500 Primal Cores", game.txtPanelInfo.text);
         Jugar("Derricks elementMouseExit", "Skills configurarSkill pointer1", "Skills activarPopUp");
         Assert.True(Objeto("popUp").activeSelf);
         Assert.StartsWith(Skills.DES_SKILL_POINTER_1, Objeto("popUp").GetComponentInChildren<Text>().text);
@@ -46,6 +50,11 @@ public class PantallasTests : Juego
         Assert.True(game.pantallaHyper.activeSelf && game.pantallaConfig.activeSelf && !game.pantallaNews.activeSelf);
         Jugar("click btnCerrarPantallaConfig", "click btnCerrarPantallaHyper");
         Assert.False(game.pantallaConfig.activeSelf || game.pantallaHyper.activeSelf);
+        Jugar("Botones pantallaRuleta", "Botones pantallaExport");
+        Assert.True(game.pantallaExport.activeSelf && game.btnCerrarPantallaExport.activeSelf);
+        Assert.False(game.pantallaRuleta.activeSelf || game.btnCerrarPantallaDerricks.activeSelf);
+        Jugar("Botones pantallaRuleta", "Botones pantallaDerricks");
+        Assert.False(game.pantallaRuleta.activeSelf);
     }
 
     [Fact]

@@ -71,6 +71,8 @@ public class PartidaTests : Juego
     public void UnBorradoTotalEmpiezaDeCeroYEscapeLoCancela()
     {
         Progresar();
+        Jugar("Investigacion investigar destruir", "wait 3");
+        Assert.True(Globals.habilitadoDestruirPlaneta);
         Jugar("IdleUniverse borrarPartida");
         Assert.Equal("Press X to HARD RESET. ESC to cancel.", game.txtBorrarPartida.text);
         Jugar("key Escape", "key X");
@@ -80,12 +82,25 @@ public class PartidaTests : Juego
         Assert.Equal(0f, game.modulos);
         Assert.Equal(1f, game.nivel.nivel);
         Assert.Equal(0f, game.terraScore);
-        Assert.False(Skills._pointer1 || Investigacion._field || game.ach.achiev5);
+        Assert.False(Skills._pointer1 || Investigacion._field || game.ach.achiev5 || Globals.habilitadoDestruirPlaneta);
         Assert.Empty(Objetos.objectList);
         Reiniciar();
         Assert.Empty(Objetos.objectList);
         Assert.Equal(0f, game.modulos);
         Assert.Equal(0f, game.battleships);
         Assert.Equal(1f, Globals.MULT_CLICK);
+    }
+
+    [Fact]
+    public void CerrarMientrasCargaNoPisaLaPartidaGuardada()
+    {
+        Jugar("Utils superRecursos", "Botones construirEdificio modulo", "quit");
+        UnityPlayer.Scene.Build();
+        Engine.Comenzar();
+        Engine.Frame();
+        Engine.Quit();
+        Assert.DoesNotContain(Engine.salida, l => l.StartsWith("exception"));
+        Iniciar();
+        Assert.Equal(1f, game.modulos);
     }
 }

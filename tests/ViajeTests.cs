@@ -61,6 +61,15 @@ public class ViajeTests : Juego
     }
 
     [Fact]
+    public void UnObjetoUnicoPerdidoSeAvisaConSuIcono()
+    {
+        Viajar(7);
+        Assert.Equal(1, Paneles<PanelItemNave>());
+        Assert.Same(viaje.iconoObjectoUnico, Componente<PanelItemNave>().icono.sprite);
+        Assert.Contains("UNIQUE OBJECT", Componente<PanelItemNave>().texto.text);
+    }
+
+    [Fact]
     public void ElMensajeDelViajeSinAbrirTrasUnHiperviajeAbreElBotin()
     {
         Volver();

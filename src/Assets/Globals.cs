@@ -187,7 +187,7 @@ public class Globals : MonoBehaviour {
 
 		TEXTO_VIAJE_ESPACIAL="Space Trip.\nLaunch a spaceship to the space. It will travel to some near planet. When it comes back, it could bring resources or maybe some strange objetc lost in the deep space.\nCost: "+PRECIO_VIAJE_ESPACIAL.ToString("#,#")+" Primal Cores.\nYour current luck in Space Travels is "+(SUERTE_VIAJE_ESPACIAL*100)+"%."+"\nRequired level: "+NIVEL_NECESARIO_VIAJE_ESPACIAL;
 
-		TEXTO_HANGAR="Hangar. Air units will be stored in them.\nCost: "+Utils.representarNumero(PRECIO_HANGAR_0)+" Carbon, "+Utils.representarNumero(PRECIO_HANGAR_1)+" Primal Cores\nSHIFT + CLICK to build 10 for: "+Utils.representarNumero(PRECIO_HANGAR_0*10*MULT_PRECIOS_CONSTRUCCION)+" Carbon, "+Utils.representarNumero(PRECIO_HANGAR_1*10*MULT_PRECIOS_CONSTRUCCION)+" Primal Cores.\nLevel required: "+NIVEL_NECESARIO_WAR;
+		TEXTO_HANGAR="Hangar. Air units will be stored in them.\nCost: "+Utils.representarNumero(PRECIO_HANGAR_0*MULT_PRECIOS_CONSTRUCCION)+" Carbon, "+Utils.representarNumero(PRECIO_HANGAR_1*MULT_PRECIOS_CONSTRUCCION)+" Primal Cores\nSHIFT + CLICK to build 10 for: "+Utils.representarNumero(PRECIO_HANGAR_0*10*MULT_PRECIOS_CONSTRUCCION)+" Carbon, "+Utils.representarNumero(PRECIO_HANGAR_1*10*MULT_PRECIOS_CONSTRUCCION)+" Primal Cores.\nLevel required: "+NIVEL_NECESARIO_WAR;
 		
 	}
 

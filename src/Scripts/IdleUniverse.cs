@@ -535,6 +535,7 @@ public class IdleUniverse : MonoBehaviour {
 		Globals.habilitadoDerrick = false;
 		Globals.habilitadoRuleta = false;
 		Globals.habilitadoHyperTravel = false;
+		Globals.habilitadoDestruirPlaneta = false;
 
 		//MULTIPLICADORES
 		Globals.MULT_PRECIOS_CONSTRUCCION = 1f;
@@ -935,7 +936,8 @@ public class IdleUniverse : MonoBehaviour {
 
 	void OnApplicationQuit()
 	{
-		partida.SaveGame ();
+		if (partida != null)
+			partida.SaveGame ();
 	}
 
 	public void noMostrarPantallaWelcome()

@@ -233,9 +233,9 @@ public class SpaceTrip : MonoBehaviour
                     }
                     else
                     {
-                        panel.icono.sprite = iconoPlaneta;
+                        panel.icono.sprite = iconoObjectoUnico;
                         panel.txtBtnCollect.text = "Discard Message.";
-                        panel.texto.text = "We were very close to finding an exoplanet, but something went wrong.";
+                        panel.texto.text = "We were very close to finding an UNIQUE OBJECT, but something went wrong.";
                     }
 
                     break;

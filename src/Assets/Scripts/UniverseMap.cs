@@ -173,11 +173,11 @@ public class UniverseMap : MonoBehaviour
 
         if (planetaActual != null)
         {
-            txtAtmosfera.text = planetaActual.atmosfera.ToString("#,#") + " Points.";
-            txtEscudo.text = planetaActual.escudo.ToString("#,#") + " Points.";
-            txtTorres.text = planetaActual.torresDefensa.ToString("#,#") + " Towers | " + planetaActual.puntosDefensaTorres + " Armor Points each.";
-            txtNaves.text = planetaActual.spaceships.ToString("#,#") + " Spaceships | " + planetaActual.puntosDefensaNaves + " Armor Points each.";
-            txtArmy.text = planetaActual.army.ToString("#,#") + " Army | " + planetaActual.puntosDefensaArmy + " Armor Points each.";
+            txtAtmosfera.text = planetaActual.atmosfera.ToString("#,0") + " Points.";
+            txtEscudo.text = planetaActual.escudo.ToString("#,0") + " Points.";
+            txtTorres.text = planetaActual.torresDefensa.ToString("#,0") + " Towers | " + planetaActual.puntosDefensaTorres + " Armor Points each.";
+            txtNaves.text = planetaActual.spaceships.ToString("#,0") + " Spaceships | " + planetaActual.puntosDefensaNaves + " Armor Points each.";
+            txtArmy.text = planetaActual.army.ToString("#,0") + " Army | " + planetaActual.puntosDefensaArmy + " Armor Points each.";
 
             toggleConquered.isOn = planetaActual.conquered;
             if (toggleConquered.isOn == true)

@@ -556,12 +556,12 @@ public class War : MonoBehaviour {
         txtAtmosfera.text = "Indestructible.";
         txtEscudo.text = Utils.representarNumero(escudo) + " / " + Utils.representarNumero(escudoTotal);
 
-        txtNaves.text =  Utils.representarNumero(gruposEnemy[0].armor) + " HP) " + Utils.representarNumero(gruposEnemy[0].n) + " / " +
-                         Utils.representarNumero(gruposEnemy[0].nMax);
-        txtTorres.text = Utils.representarNumero(gruposEnemy[1].armor) + " HP) " + Utils.representarNumero(gruposEnemy[1].n) + " / " +
-                            Utils.representarNumero(gruposEnemy[1].nMax);
-        txtArmy.text = Utils.representarNumero(gruposEnemy[2].armor) + " HP) " + Utils.representarNumero(gruposEnemy[2].n) + " / " +
-                            Utils.representarNumero(gruposEnemy[2].nMax);
+        txtNaves.text =  Utils.representarNumero(gruposEnemy[0].n) + " / " + Utils.representarNumero(gruposEnemy[0].nMax) +
+                         " (" + Utils.representarNumero(gruposEnemy[0].armor) + " HP)";
+        txtTorres.text = Utils.representarNumero(gruposEnemy[1].n) + " / " + Utils.representarNumero(gruposEnemy[1].nMax) +
+                            " (" + Utils.representarNumero(gruposEnemy[1].armor) + " HP)";
+        txtArmy.text = Utils.representarNumero(gruposEnemy[2].n) + " / " + Utils.representarNumero(gruposEnemy[2].nMax) +
+                            " (" + Utils.representarNumero(gruposEnemy[2].armor) + " HP)";
     }
 
 
